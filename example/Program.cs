@@ -1,0 +1,112 @@
+// The start: does Unity's part for the game's scripts on a console. It builds the scenes, runs the
+// frames, takes the player's input from standard input and prints what the player would see.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+
+static class Program {
+	static Dictionary<GameObject, string> seen = new Dictionary<GameObject, string>();
+	static int loads;
+
+	static void Main() {
+		Scenes.Register();
+		Application.platform = RuntimePlatform.Android;
+		Engine.Load("welcome");
+		while (Application.loadedLevelName == "welcome") Engine.Frame(0.02f);
+		Show();
+		Console.WriteLine("commands: wait SECONDS, tap, click NAME, touch NAME, hit NAME, metre, fall, escape, event NAME METHOD, quit");
+		string line;
+		while (!Engine.quit && (line = Console.ReadLine()) != null && line.Trim() != "quit") {
+			Console.WriteLine("> " + line);
+			string[] words = line.Trim().Split(' ', 2);
+			try {
+				if (Command(words[0], words.Length > 1 ? words[1] : "")) Show();
+			} catch (Exception e) {
+				Console.WriteLine(e.GetType().Name + ": " + e.Message);
+			}
+		}
+	}
+
+	static GameObject Named(string name) {
+		GameObject gameObject = GameObject.Find(name);
+		if (gameObject == null) Console.WriteLine("no object named " + name);
+		return gameObject;
+	}
+
+	static bool Command(string command, string argument) {
+		GameObject target;
+		float seconds;
+		switch (command) {
+			case "wait":
+				if (!float.TryParse(argument, out seconds)) break;
+				Engine.Run(seconds);
+				return true;
+			case "tap": Engine.Click(); break;
+			case "escape": Engine.Key(KeyCode.Escape); break;
+			case "metre": Engine.Collide(Named("distance"), Named("track")); break;
+			case "fall": Named("Player").transform.position = new Vector3(0, -5, 0); break;
+			case "click":
+				if ((target = Named(argument)) == null) return false;
+				target.GetComponent<Button>().onClick.Invoke();
+				break;
+			case "touch":
+				if ((target = Named(argument)) == null) return false;
+				Engine.Tap(target);
+				break;
+			case "hit":
+				if ((target = Named(argument)) == null) return false;
+				Engine.Trigger(Named("Player"), target);
+				break;
+			case "event":
+				string[] words = argument.Split(' ');
+				if (words.Length < 2 || (target = Named(words[0])) == null) return false;
+				target.SendMessage(words[1]);
+				break;
+			default:
+				Console.WriteLine("unknown command: " + command);
+				return false;
+		}
+		Engine.Frame(0.02f);
+		return true;
+	}
+
+	// A UI object far off its canvas is out of view, as the scripts hide screens by moving them.
+	static bool Visible(GameObject gameObject) {
+		for (Transform t = gameObject.transform; t != null; t = t.parent)
+			if (t is RectTransform && (Math.Abs(t.localPosition.x) >= 1000 || Math.Abs(t.localPosition.y) >= 1000)) return false;
+		return gameObject.activeInHierarchy;
+	}
+
+	static string Looks(GameObject gameObject) {
+		var parts = new List<string>();
+		Text text = gameObject.GetComponent<Text>();
+		if (text != null) parts.Add("\"" + text.text.Replace("\n", " / ") + "\"");
+		GUIText guiText = gameObject.GetComponent<GUIText>();
+		if (guiText != null) parts.Add("\"" + guiText.text + "\"");
+		Light light = gameObject.GetComponent<Light>();
+		if (light != null) parts.Add("light " + light.intensity);
+		AudioSource sound = gameObject.GetComponent<AudioSource>();
+		if (sound != null && sound.timesPlayed > 0) parts.Add("sound played " + sound.timesPlayed + "x");
+		return string.Join(" ", parts);
+	}
+
+	// Prints what changed in view since the last command.
+	static void Show() {
+		if (loads != Engine.loads) {
+			loads = Engine.loads;
+			seen.Clear();
+			Engine.Frame(0.02f);
+			Console.WriteLine("== scene " + Application.loadedLevelName + " ==");
+		}
+		Dictionary<GameObject, string> now = Engine.objects.Where(Visible).ToDictionary(o => o, Looks);
+		foreach (KeyValuePair<GameObject, string> item in now) {
+			string before;
+			if (!seen.TryGetValue(item.Key, out before)) Console.WriteLine("+ " + item.Key.name + (item.Value == "" ? "" : ": " + item.Value));
+			else if (before != item.Value) Console.WriteLine("  " + item.Key.name + ": " + item.Value);
+		}
+		foreach (GameObject gone in seen.Keys.Where(o => !now.ContainsKey(o))) Console.WriteLine("- " + gone.name);
+		seen = now;
+	}
+}

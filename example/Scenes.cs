@@ -1,0 +1,213 @@
+// The game's scenes, built in code as Unity would load them: objects, names, field values and prefabs.
+using System;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+
+public static class Scenes {
+	public const int Characters = 23;
+
+	public static void Register() {
+		Engine.AddScene("welcome", Boot);
+		Engine.AddScene("choose", Choose);
+		Engine.anyScene = Level;
+	}
+
+	static GameObject Make(string name, Transform parent, params Type[] components) {
+		var gameObject = new GameObject(name, components);
+		gameObject.transform.parent = parent;
+		return gameObject;
+	}
+
+	static GameObject Ui(string name, Transform parent, Vector3 position, params Type[] components) {
+		GameObject gameObject = Make(name, parent, new[] { typeof(RectTransform) }.Concat(components).ToArray());
+		gameObject.transform.localPosition = position;
+		return gameObject;
+	}
+
+	static T Ui<T>(string name, Transform parent, Vector3 position = default(Vector3)) where T : Component {
+		return Ui(name, parent, position, typeof(T)).GetComponent<T>();
+	}
+
+	static Text Label(string name, Transform parent, string text) {
+		Text label = Ui<Text>(name, parent);
+		label.text = text;
+		return label;
+	}
+
+	static GameObject Prefab(string name, params Type[] components) {
+		return Engine.Prefab(new GameObject(name, components));
+	}
+
+	static void Boot() {
+		var boot = new GameObject("welcome", typeof(Animator), typeof(welcome));
+		boot.GetComponent<welcome>().anim = boot.GetComponent<Animator>();
+	}
+
+	// The level scene, the same for every level; its character comes from the names welcome seeded.
+	static void Level(string level) {
+		Transform canvas = new GameObject("Canvas", typeof(RectTransform)).transform;
+		GameObject cameraObject = new GameObject("Camera", typeof(camerascript));
+		var light = new GameObject("Directional light", typeof(Light), typeof(darklight));
+		light.GetComponent<darklight>().light = light.GetComponent<Light>();
+		new GameObject("gamecloud", typeof(SpriteRenderer));
+		new GameObject("rain", typeof(rainscript));
+		randomgenerator generator = new GameObject("randomgenerator", typeof(randomgenerator)).GetComponent<randomgenerator>();
+		new GameObject("diesound", typeof(AudioSource));
+		int id = Enumerable.Range(0, Characters).FirstOrDefault(i => PlayerPrefs.GetString("levelnameid" + i) == level, -1);
+		new GameObject("googleupdate", typeof(googleupdate)).GetComponent<googleupdate>().characternumber = id;
+
+		distance counter = new GameObject("distance", typeof(distance), typeof(BoxCollider)).GetComponent<distance>();
+		counter.distancetext = Label("metres", canvas, "");
+		counter.highest = Label("max", canvas, "");
+		new GameObject("track", typeof(BoxCollider));
+		Text score = Label("score", canvas, "");
+		Text gifttype = Label("gifttype", canvas, "");
+		Label("numberofcoinsadded", canvas, "").transform.localPosition = new Vector3(0, 10000, 0);
+
+		var player = new GameObject("Player", typeof(Rigidbody), typeof(AudioSource), typeof(BoxCollider), typeof(character));
+		character hero = player.GetComponent<character>();
+
+		GameObject startScreen = Ui("gamestartscreen", canvas, new Vector3(0, 0, 0));
+		play playButton = Ui<play>("play", startScreen.transform);
+		playButton.gameObject.AddComponent<Button>();
+		playButton.GameStartScreen = startScreen;
+		playButton.character_script = hero;
+		GameObject tutorial = Ui("tutorial", canvas, new Vector3(0, 0, 0));
+		Ui("close", tutorial.transform, new Vector3(0, -200, 0), typeof(Button), typeof(close)).GetComponent<close>().tutorial = tutorial;
+		Ui("howtoplay", startScreen.transform, new Vector3(300, -200, 0), typeof(Button), typeof(howtoplay)).GetComponent<howtoplay>().tutorialscreen = tutorial;
+
+		Ui("restart", canvas, new Vector3(-500, 300, 0), typeof(Button), typeof(restartgame));
+		GameObject countScreen = Ui("countscreen", canvas, new Vector3(0, 1700, 0));
+		Text count = Label("count", countScreen.transform, "");
+		GameObject playImage = Ui("playimage", canvas, new Vector3(0, 0, 0));
+		continueplayscript resume = Ui("continue", playImage.transform, new Vector3(0, 0, 0), typeof(Button), typeof(continueplayscript)).GetComponent<continueplayscript>();
+		resume.playimage = playImage;
+		resume.countscreen = countScreen;
+		resume.count = count;
+		resume.character_script = hero;
+		pause_play pause = Ui("pause", canvas, new Vector3(500, 300, 0), typeof(Button), typeof(pause_play)).GetComponent<pause_play>();
+		pause.playimage = playImage;
+		pause.canvas = canvas.gameObject;
+		pause.character_script = hero;
+
+		Ui("leaderboard", canvas, new Vector3(-500, -300, 0), typeof(Button), typeof(leaderboard));
+		Ui("achievements", canvas, new Vector3(-300, -300, 0), typeof(Button), typeof(Achievements));
+		Ui("share", canvas, new Vector3(-100, -300, 0), typeof(Button), typeof(sharegame));
+
+		GameObject gameOver = Ui("gameoverscreen", canvas, new Vector3(0, 10000, 0));
+		Image background = Ui<Image>("background", gameOver.transform);
+		background.color = new Color(0, 0, 0, 0);
+		Text details = Label("gameoverdetails", gameOver.transform, "");
+		Text cost = Label("cost", gameOver.transform, "");
+		buycharacter buy = Ui("buybutton", gameOver.transform, new Vector3(10000, 52, 0), typeof(Button), typeof(buycharacter)).GetComponent<buycharacter>();
+		buy.r = generator;
+		buy.totalcoins = score;
+		Ui("gotogame", gameOver.transform, new Vector3(200, -300, 0), typeof(Button), typeof(gotogame));
+		Ui("characterscreen", gameOver.transform, new Vector3(400, -300, 0), typeof(Button), typeof(characterscreen));
+		Make("reload", gameOver.transform, typeof(reloadlevel));
+
+		new GameObject("enemy", typeof(BoxCollider), typeof(enemyscript));
+		new GameObject("coin", typeof(BoxCollider));
+
+		hero.d = counter;
+		hero.gifttype = gifttype;
+		hero.scoretext = score;
+		hero.cost = cost;
+		hero.gameoverdetails = details;
+		hero.coinscollect = new GameObject("coinsound", typeof(AudioSource)).GetComponent<AudioSource>();
+		hero.gameoverscreen = gameOver;
+		hero.gamestartscreen = startScreen;
+		hero.cameraobject = cameraObject;
+		hero.buybutton = buy.gameObject;
+		hero.backgroundopacity = background;
+		hero.r = generator;
+		hero.deadparticles = Prefab("deadparticles", typeof(ParticleSystem));
+		hero.coinsdestroy = Prefab("coinsdestroy", typeof(destroy));
+		hero.buycharacter = Prefab("buycharacter", typeof(BoxCollider), typeof(buy));
+		hero.charactersads = new GameObject[Characters];
+		for (int i = 0; i < Characters; i++) {
+			GameObject offer = new GameObject("charactersads" + i, typeof(characterads));
+			characterads ad = offer.GetComponent<characterads>();
+			ad.characterid = i;
+			ad.place = offer;
+			ad.unlocked = Prefab("unlocked" + i);
+			hero.charactersads[i] = Engine.Prefab(offer);
+		}
+
+		GameObject box = new GameObject("giftbox", typeof(Animator), typeof(BoxCollider), typeof(giftbox));
+		giftbox present = box.GetComponent<giftbox>();
+		present.giftboxanimator = box.GetComponent<Animator>();
+		present.giftbox1 = Make("lid", box.transform, typeof(Animator)).GetComponent<Animator>();
+		present.camerasplash = Make("splash", box.transform, typeof(Animator)).GetComponent<Animator>();
+		present.destroyingobject = box;
+		present.weather = Prefab("weathergift", typeof(BoxCollider), typeof(replaygamewithwether));
+		GameObject coins = new GameObject("coinsgift", typeof(Animator), typeof(gift));
+		gift reward = coins.GetComponent<gift>();
+		reward.anim = coins.GetComponent<Animator>();
+		reward.coinsparticles = Ui("coinsparticles", coins.transform, new Vector3(0, 0, 0));
+		present.coins = Engine.Prefab(coins);
+		hero.giftbox = Engine.Prefab(box);
+
+		adscript ads = new GameObject("adbox", typeof(BoxCollider), typeof(adscript)).GetComponent<adscript>();
+		ads.coins = Prefab("coinsadded");
+		ads.play = Prefab("playagain", typeof(BoxCollider), typeof(reloadlevel));
+		ads.place = cameraObject;
+		ads.place2 = cameraObject;
+		hero.camerabox = Engine.Prefab(ads.gameObject);
+		wetherads weather = new GameObject("weatherbox", typeof(BoxCollider), typeof(wetherads)).GetComponent<wetherads>();
+		weather.play = Prefab("replaywithweather", typeof(BoxCollider), typeof(replaygamewithwether));
+		weather.place2 = cameraObject;
+		hero.changeweather = Engine.Prefab(weather.gameObject);
+
+		choosecharacter chooserButton = Ui("choosecharacter", canvas, new Vector3(500, -300, 0), typeof(Button), typeof(choosecharacter)).GetComponent<choosecharacter>();
+		chooserButton.choosecharactergameobject = Chooser(hero, countScreen, count);
+		chooserButton.screen1 = startScreen;
+		chooserButton.cameraobject = cameraObject;
+		chooserButton.canvas = canvas.gameObject;
+	}
+
+	// The character chooser that the level instantiates: a selector that previews the character it
+	// touches, one character for each id, and its buttons.
+	static GameObject Chooser(character hero, GameObject countScreen, Text count) {
+		var chooser = new GameObject("choosecharactergameobject");
+		GameObject selector = Make("selector", chooser.transform, typeof(BoxCollider), typeof(character_select), typeof(enlarge));
+		enlarge preview = selector.GetComponent<enlarge>();
+		preview.choosecharacter = chooser;
+		preview.positionobj = Make("preview", chooser.transform);
+		GameObject panel = Ui("buycanvas", chooser.transform, new Vector3(0, 0, 0));
+		preview.charactername = Label("charactername", panel.transform, "").gameObject;
+		GameObject playCharacter = Ui("playcharacter", panel.transform, new Vector3(0, -200, 0), typeof(Button), typeof(playbutton));
+		preview.charactercost = Label("charactercost", playCharacter.transform, "").gameObject;
+		preview.buybutton = playCharacter;
+		preview.playgame = playCharacter.GetComponent<playbutton>();
+		for (int i = 0; i < Characters; i++) {
+			playwithcharacter choice = Make("character" + i, chooser.transform, typeof(BoxCollider), typeof(playwithcharacter)).GetComponent<playwithcharacter>();
+			choice.levelname = PlayerPrefs.GetString("levelnameid" + i);
+			choice.id = "" + i;
+			choice.transform.localPosition = new Vector3(i * 3, 0, 0);
+		}
+		Ui("back", panel.transform, new Vector3(-400, 300, 0), typeof(Button), typeof(back)).GetComponent<back>().buycanvas = panel;
+		fromcharactercontinue resume = Ui("continue", panel.transform, new Vector3(400, 300, 0), typeof(Button), typeof(fromcharactercontinue)).GetComponent<fromcharactercontinue>();
+		resume.obj = chooser;
+		resume.countscreen = countScreen;
+		resume.count = count;
+		resume.character_script = hero;
+		return Engine.Prefab(chooser);
+	}
+
+	// The choose scene: each character hidden, unlocked or locked, with a button that plays its level.
+	static void Choose() {
+		Transform canvas = new GameObject("Canvas", typeof(RectTransform)).transform;
+		for (int i = 0; i < Characters; i++) {
+			characterunlocked shown = new GameObject("character" + i, typeof(characterunlocked)).GetComponent<characterunlocked>();
+			shown.characterid = i;
+			shown.place = shown.gameObject;
+			shown.transform.position = new Vector3(i * 3, 0, 0);
+			shown.hidden = Prefab("hidden" + i);
+			shown.unlocked = Prefab("unlocked" + i);
+			shown.locked = Prefab("locked" + i);
+			Ui("play" + i, canvas, new Vector3(i * 40 - 440, -300, 0), typeof(Button), typeof(playbutton)).GetComponent<playbutton>().levelname = PlayerPrefs.GetString("levelnameid" + i);
+		}
+	}
+}

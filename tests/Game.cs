@@ -1,0 +1,57 @@
+// Starts each test from a fresh install: the engine's, the services' and the saved state reset.
+using System;
+using System.IO;
+using UnityEngine;
+using UnityEngine.Advertisements;
+using UnityEngine.UI;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+static class Game {
+	public static void Reset() {
+		PlayerPrefs.DeleteAll();
+		Time.timeScale = 1;
+		UnityEngine.Random.InitState(1);
+		Application.platform = RuntimePlatform.Android;
+		Advertisement.isInitialized = false;
+		Social.localUser = new UnityEngine.SocialPlatforms.LocalUser();
+		Social.achievements.Clear();
+		Social.scores.Clear();
+		Engine.quit = false;
+		Scenes.Register();
+	}
+
+	// Boots as the game does and runs until the first level has loaded.
+	public static void Boot() {
+		Reset();
+		Engine.Load("welcome");
+		Engine.Run(5);
+	}
+
+	// A small scene of a test's own.
+	public static void Scene(Action build) {
+		Reset();
+		Engine.AddScene("test", build);
+		Engine.Load("test");
+		Engine.Frame(0.02f);
+	}
+
+	public static GameObject Find(string name) { return GameObject.Find(name); }
+	public static T Find<T>(string name) { return GameObject.Find(name).GetComponent<T>(); }
+	public static string Text(string name) { return Find<Text>(name).text; }
+
+	public static void Click(string name) {
+		Find<Button>(name).onClick.Invoke();
+		Engine.Frame(0.02f);
+	}
+
+	// Everything the game prints while the action runs.
+	public static string Output(Action action) {
+		TextWriter console = Console.Out;
+		var output = new StringWriter();
+		Console.SetOut(output);
+		try { action(); } finally { Console.SetOut(console); }
+		return output.ToString();
+	}
+}
