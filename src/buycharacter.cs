@@ -12,8 +12,8 @@ public class buycharacter : MonoBehaviour {
 	void buycharacterfunt()
 	{
 		// A purchase needs the character offer (adnumber 1), a locked state (2, which is also the
-		// default) and strictly more coins than the cost. Equal coins are not enough.
-		if(r.adnumber==1&&PlayerPrefs.GetInt("characterstate"+r.characternumber,2)==2&&PlayerPrefs.GetInt("coins",0)>PlayerPrefs.GetInt("characteridcost"+r.characternumber,0))
+		// default) and coins that cover the cost.
+		if(r.adnumber==1&&PlayerPrefs.GetInt("characterstate"+r.characternumber,2)==2&&PlayerPrefs.GetInt("coins",0)>=PlayerPrefs.GetInt("characteridcost"+r.characternumber,0))
 		{
 			int temp=PlayerPrefs.GetInt("characteridcost"+r.characternumber,1);
 			PlayerPrefs.SetInt("characterstate"+r.characternumber,1);

@@ -20,7 +20,7 @@ public class continueplayscript : MonoBehaviour {
 			Invoke("countfunt",0.5f);
 	}
 	/// <summary>
-	/// Runs every 0.5 s from 3. The text reads 3, 2, 2, 1, and play resumes 2 s after the tap.
+	/// Runs every 0.5 s from 3. The text reads 3, 2, 1, and play resumes 1.5 s after the tap.
 	/// </summary>
 	void countfunt()
 	{
@@ -28,9 +28,9 @@ public class continueplayscript : MonoBehaviour {
 			countint--;count.text=""+countint;
 			Invoke("countfunt",0.5f);
 		}
-		else if (countint>=1)
-		{count.text=""+countint;
-			countint--;
+		else if (countint>=2)
+		{countint--;
+			count.text=""+countint;
 			Invoke("countfunt",0.5f);
 			
 		}

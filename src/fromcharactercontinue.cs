@@ -24,7 +24,7 @@ public class fromcharactercontinue : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Sequence from 3: shows 2, then 2, 1, then resumes, so "2" is displayed twice.
+	/// Sequence from 3: shows 2, then 1, then resumes.
 	/// </summary>
 	void countfunt(){
 		if (countint>=3) {
@@ -33,9 +33,9 @@ public class fromcharactercontinue : MonoBehaviour {
 			Invoke ("countfunt",.5f);
 
 		}
-		else if (countint>=1) {
-			count.text=""+countint;
+		else if (countint>=2) {
 			countint--;
+			count.text=""+countint;
 			Invoke ("countfunt",.5f);
 			
 		}

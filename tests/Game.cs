@@ -29,6 +29,38 @@ static class Game {
 		Engine.Run(5);
 	}
 
+	// Boots, closes the tutorial and presses play.
+	public static character Play() {
+		Boot();
+		Click("close");
+		Click("play");
+		Engine.Frame(0.02f);
+		return Find<character>("Player");
+	}
+
+	// Starts the level again, keeping what is saved, and presses play.
+	public static character Replay() {
+		Engine.Load(Application.loadedLevelName);
+		Engine.Frame(0.02f);
+		Click("close");
+		Click("play");
+		return Find<character>("Player");
+	}
+
+	// A new run that ends on the enemy with the offer that adnumber picks.
+	public static void Die(int adnumber, int characternumber = 7) {
+		Replay();
+		Kill(adnumber, characternumber);
+	}
+
+	public static void Kill(int adnumber, int characternumber = 7) {
+		randomgenerator generator = Find<randomgenerator>("randomgenerator");
+		generator.adnumber = adnumber;
+		generator.characternumber = characternumber;
+		Engine.Trigger(Find("Player"), Find("enemy"));
+		Engine.Frame(0.02f);
+	}
+
 	// A small scene of a test's own.
 	public static void Scene(Action build) {
 		Reset();
