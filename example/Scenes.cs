@@ -48,8 +48,8 @@ public static class Scenes {
 	static void Level(string level) {
 		Transform canvas = new GameObject("Canvas", typeof(RectTransform)).transform;
 		GameObject cameraObject = new GameObject("Camera", typeof(camerascript));
-		var light = new GameObject("Directional light", typeof(Light), typeof(darklight));
-		light.GetComponent<darklight>().light = light.GetComponent<Light>();
+		new GameObject("Directional light", typeof(Light));
+		new GameObject("Spotlight", typeof(Light), typeof(darklight)).GetComponent<darklight>().light = GameObject.Find("Spotlight").GetComponent<Light>();
 		new GameObject("gamecloud", typeof(SpriteRenderer));
 		new GameObject("rain", typeof(rainscript));
 		randomgenerator generator = new GameObject("randomgenerator", typeof(randomgenerator)).GetComponent<randomgenerator>();
@@ -77,10 +77,10 @@ public static class Scenes {
 		Ui("close", tutorial.transform, new Vector3(0, -200, 0), typeof(Button), typeof(close)).GetComponent<close>().tutorial = tutorial;
 		Ui("howtoplay", startScreen.transform, new Vector3(300, -200, 0), typeof(Button), typeof(howtoplay)).GetComponent<howtoplay>().tutorialscreen = tutorial;
 
-		Ui("restart", canvas, new Vector3(-500, 300, 0), typeof(Button), typeof(restartgame));
 		GameObject countScreen = Ui("countscreen", canvas, new Vector3(0, 1700, 0));
 		Text count = Label("count", countScreen.transform, "");
 		GameObject playImage = Ui("playimage", canvas, new Vector3(0, 0, 0));
+		Ui("restart", playImage.transform, new Vector3(0, -200, 0), typeof(Button), typeof(restartgame));
 		continueplayscript resume = Ui("continue", playImage.transform, new Vector3(0, 0, 0), typeof(Button), typeof(continueplayscript)).GetComponent<continueplayscript>();
 		resume.playimage = playImage;
 		resume.countscreen = countScreen;
@@ -106,6 +106,7 @@ public static class Scenes {
 		Ui("gotogame", gameOver.transform, new Vector3(200, -300, 0), typeof(Button), typeof(gotogame));
 		Ui("characterscreen", gameOver.transform, new Vector3(400, -300, 0), typeof(Button), typeof(characterscreen));
 		Make("reload", gameOver.transform, typeof(reloadlevel));
+		Ui("retry", gameOver.transform, new Vector3(0, -300, 0), typeof(Button), typeof(restartgame));
 
 		new GameObject("enemy", typeof(BoxCollider), typeof(enemyscript));
 		new GameObject("coin", typeof(BoxCollider));
@@ -151,7 +152,7 @@ public static class Scenes {
 
 		adscript ads = new GameObject("adbox", typeof(BoxCollider), typeof(adscript)).GetComponent<adscript>();
 		ads.coins = Prefab("coinsadded");
-		ads.play = Prefab("playagain", typeof(BoxCollider), typeof(reloadlevel));
+		ads.play = Prefab("adplay", typeof(BoxCollider), typeof(reloadlevel));
 		ads.place = cameraObject;
 		ads.place2 = cameraObject;
 		hero.camerabox = Engine.Prefab(ads.gameObject);

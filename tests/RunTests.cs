@@ -189,10 +189,10 @@ public class RunTests {
 		float x = Game.Find("Camera").transform.position.x;
 		Engine.Run(1);
 		Assert.Equal(x - 9, Game.Find("Camera").transform.position.x, 1);
-		Assert.Equal(0.8f, Game.Find<Light>("Directional light").intensity);
+		Assert.Equal(0.8f, Game.Find<Light>("Spotlight").intensity);
 		Game.Click("play");
 		Engine.Frame(0.02f);
-		Assert.Equal(0, Game.Find<Light>("Directional light").intensity);
+		Assert.Equal(0, Game.Find<Light>("Spotlight").intensity);
 		Engine.Run(10);
 		Assert.Equal(-10, PlayerPrefs.GetFloat("speed"));
 		x = Game.Find("Camera").transform.position.x;
@@ -200,7 +200,7 @@ public class RunTests {
 		Assert.Equal(x - 10, Game.Find("Camera").transform.position.x, 1);
 		Engine.Trigger(Game.Find("Player"), Game.Find("enemy"));
 		Engine.Frame(0.02f);
-		Assert.Equal(0.8f, Game.Find<Light>("Directional light").intensity);
+		Assert.Equal(0.8f, Game.Find<Light>("Spotlight").intensity);
 	}
 
 	[Fact]
@@ -258,20 +258,26 @@ public class RunTests {
 		Engine.Key(KeyCode.Escape);
 		Engine.Frame(0.02f);
 		Assert.Equal(loads, Engine.loads);
-		Game.Click("restart");
-		Assert.Equal(loads + 1, Engine.loads);
-		Assert.Equal("Cafechoo", Application.loadedLevelName);
-
-		Game.Die(5);
-		loads = Engine.loads;
 		Engine.Key(KeyCode.Escape);
 		Engine.Frame(0.02f);
 		Assert.Equal(loads + 1, Engine.loads);
+		Assert.Equal("Cafechoo", Application.loadedLevelName);
+		Game.Replay();
+		Engine.Key(KeyCode.Escape);
+		Engine.Frame(0.02f);
+		Game.Click("restart");
+		Assert.Equal(loads + 3, Engine.loads);
 
+		Game.Die(5);
+		Engine.Key(KeyCode.Escape);
+		Engine.Frame(0.02f);
+		Assert.Equal(loads + 5, Engine.loads);
+		Game.Die(5);
+		Game.Click("retry");
 		Game.Die(5);
 		Engine.Tap(Game.Find("reload"));
 		Engine.Frame(0.02f);
-		Assert.Equal(loads + 3, Engine.loads);
+		Assert.Equal(loads + 9, Engine.loads);
 
 		Game.Die(5);
 		Game.Click("gotogame");
