@@ -9,6 +9,7 @@ using UnityEngine.UI;
 static class Program {
 	static Dictionary<GameObject, string> seen = new Dictionary<GameObject, string>();
 	static int loads;
+	static GameObject selected;
 
 	static void Main() {
 		Scenes.Register();
@@ -16,7 +17,7 @@ static class Program {
 		Engine.Load("welcome");
 		while (Application.loadedLevelName == "welcome") Engine.Frame(0.02f);
 		Show();
-		Console.WriteLine("commands: wait SECONDS, tap, click NAME, touch NAME, hit NAME, metre, fall, escape, event NAME METHOD, quit");
+		Console.WriteLine("commands: wait SECONDS, tap, click NAME, touch NAME, hit NAME, metre, fall, escape, select NAME, event NAME METHOD, quit");
 		string line;
 		while (!Engine.quit && (line = Console.ReadLine()) != null && line.Trim() != "quit") {
 			Console.WriteLine("> " + line);
@@ -58,6 +59,12 @@ static class Program {
 			case "hit":
 				if ((target = Named(argument)) == null) return false;
 				Engine.Trigger(Named("Player"), target);
+				break;
+			case "select":
+				if ((target = Named(argument)) == null) return false;
+				if (selected != null) Engine.Collide(Named("selector"), selected, "Exit");
+				Engine.Collide(Named("selector"), selected = target);
+				Engine.Collide(Named("selector"), target, "Stay");
 				break;
 			case "event":
 				string[] words = argument.Split(' ');
