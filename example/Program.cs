@@ -47,7 +47,10 @@ static class Program {
 			case "tap": Engine.Click(); break;
 			case "escape": Engine.Key(KeyCode.Escape); break;
 			case "metre": Engine.Collide(Named("distance"), Named("track")); break;
-			case "fall": Named("Player").transform.position = new Vector3(0, -5, 0); break;
+			case "fall":
+				if ((target = Named("Player")) == null) return false;
+				target.transform.position = new Vector3(0, -5, 0);
+				break;
 			case "click":
 				if ((target = Named(argument)) == null) return false;
 				target.GetComponent<Button>().onClick.Invoke();
@@ -57,7 +60,7 @@ static class Program {
 				Engine.Tap(target);
 				break;
 			case "hit":
-				if ((target = Named(argument)) == null) return false;
+				if ((target = Named(argument)) == null || Named("Player") == null) return false;
 				Engine.Trigger(Named("Player"), target);
 				break;
 			case "select":

@@ -189,7 +189,7 @@ public static class Scenes {
 			choice.transform.localPosition = new Vector3(i * 3, 0, 0);
 		}
 		Ui("back", panel.transform, new Vector3(-400, 300, 0), typeof(Button), typeof(back)).GetComponent<back>().buycanvas = panel;
-		fromcharactercontinue resume = Ui("continue", panel.transform, new Vector3(400, 300, 0), typeof(Button), typeof(fromcharactercontinue)).GetComponent<fromcharactercontinue>();
+		fromcharactercontinue resume = Ui("charactercontinue", panel.transform, new Vector3(400, 300, 0), typeof(Button), typeof(fromcharactercontinue)).GetComponent<fromcharactercontinue>();
 		resume.obj = chooser;
 		resume.countscreen = countScreen;
 		resume.count = count;

@@ -241,7 +241,7 @@ public class RunTests {
 	public void ResumingFromTheChooserCountsDownAndClosesIt() {
 		Game.Play();
 		Game.Click("choosecharacter");
-		Game.Click("continue");
+		Game.Click("charactercontinue");
 		Assert.Equal("3", Game.Text("count"));
 		Engine.Run(1);
 		Assert.Equal("1", Game.Text("count"));
