@@ -7,8 +7,7 @@ using System.Linq;
 namespace UnityEngine {
 
 	public class Object {
-		string objectName;
-		public virtual string name { get { return objectName; } set { objectName = value; } }
+		public string name;
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) {
 			GameObject source = original as GameObject ?? ((Component)original).gameObject;
@@ -23,13 +22,10 @@ namespace UnityEngine {
 		public static void Destroy(Object obj) {
 			if (obj != null) Engine.destroyed.Add(obj);
 		}
-
-		public override string ToString() { return name; }
 	}
 
 	public class GameObject : Object {
 		internal List<Component> components = new List<Component>();
-		internal bool inScene = true;
 		bool active = true;
 		public Transform transform;
 
@@ -72,7 +68,6 @@ namespace UnityEngine {
 
 	public class Component : Object {
 		public GameObject gameObject;
-		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 		public Transform transform { get { return gameObject.transform; } }
 		public Rigidbody rigidbody { get { return gameObject.rigidbody; } }
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }

@@ -11,12 +11,10 @@ namespace UnityEngine {
 		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
 		public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
 		public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
-		public static Vector3 operator /(Vector3 a, float d) { return new Vector3(a.x / d, a.y / d, a.z / d); }
 		public static Vector3 Lerp(Vector3 a, Vector3 b, float t) {
 			t = Math.Clamp(t, 0, 1);
 			return a + (b - a) * t;
 		}
-		public override string ToString() { return "(" + x + ", " + y + ", " + z + ")"; }
 	}
 
 	public struct Quaternion {
@@ -53,12 +51,12 @@ namespace UnityEngine {
 		public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
 	}
 
-	public enum KeyCode { None, Space, Escape }
+	public enum KeyCode { Space, Escape }
 	public enum RuntimePlatform { LinuxPlayer, Android }
 	public enum TextureFormat { RGB24 }
 
 	public static class Time {
-		public static float deltaTime, time, timeScale = 1;
+		public static float deltaTime, timeScale = 1;
 	}
 
 	public static class Input {
