@@ -14,8 +14,10 @@ static class Program {
 	static void Main() {
 		Scenes.Register();
 		Application.platform = RuntimePlatform.Android;
+		bool firstStart = PlayerPrefs.GetInt("welcome") == 0;
 		Engine.Load("welcome");
 		while (Application.loadedLevelName == "welcome") Engine.Frame(0.02f);
+		if (firstStart) Console.WriteLine("first start: saved " + Enumerable.Range(0, Scenes.Characters).Count(i => PlayerPrefs.GetString("levelnameid" + i) != "") + " characters' states, names and costs");
 		Show();
 		Console.WriteLine("commands: wait SECONDS, tap, click NAME, touch NAME, hit NAME, metre, fall, escape, select NAME, event NAME METHOD, quit");
 		string line;
