@@ -83,7 +83,7 @@ public class RunTests {
 		Assert.Equal(1, Game.Find<AudioSource>("diesound").timesPlayed);
 		Assert.True(Game.Find("gameoverscreen").activeSelf);
 		Assert.Equal(0, At("gameoverscreen").y);
-		Assert.Equal("Max:0m\nCoins:1c".Replace("Max:", "Max Distance:"), Game.Text("gameoverdetails"));
+		Assert.Equal("Max Distance:0m\nCoins:1c", Game.Text("gameoverdetails"));
 		Assert.Equal(255, Game.Find<UnityEngine.UI.Image>("background").color.a);
 	}
 
