@@ -49,7 +49,8 @@ public static class Scenes {
 		Transform canvas = new GameObject("Canvas", typeof(RectTransform)).transform;
 		GameObject cameraObject = new GameObject("Camera", typeof(camerascript));
 		new GameObject("Directional light", typeof(Light));
-		new GameObject("Spotlight", typeof(Light), typeof(darklight)).GetComponent<darklight>().light = GameObject.Find("Spotlight").GetComponent<Light>();
+		var spotlight = new GameObject("Spotlight", typeof(Light), typeof(darklight));
+		spotlight.GetComponent<darklight>().light = spotlight.GetComponent<Light>();
 		new GameObject("gamecloud", typeof(SpriteRenderer));
 		new GameObject("rain", typeof(rainscript));
 		randomgenerator generator = new GameObject("randomgenerator", typeof(randomgenerator)).GetComponent<randomgenerator>();
