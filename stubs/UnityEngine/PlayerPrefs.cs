@@ -1,5 +1,5 @@
 // Stand-in for Unity's PlayerPrefs: a key holds one int, float or string, and reading it as another
-// type gives the default. Kept in a file under Application.persistentDataPath across starts.
+// type gives the default. Saved to a file under Application.persistentDataPath, kept across starts.
 using System.Collections.Generic;
 using System.IO;
 using System.Text.Json;
@@ -16,7 +16,13 @@ namespace UnityEngine {
 		static string path = Path.Combine(Application.persistentDataPath, "PlayerPrefs.json");
 		static Store store = File.Exists(path) ? JsonSerializer.Deserialize<Store>(File.ReadAllText(path)) : new Store();
 
-		static void Save() { File.WriteAllText(path, JsonSerializer.Serialize(store)); }
+		static bool changed;
+
+		// The engine saves at the end of each frame in which something changed.
+		public static void Save() {
+			if (changed) File.WriteAllText(path, JsonSerializer.Serialize(store));
+			changed = false;
+		}
 
 		static void Remove(string key) {
 			store.ints.Remove(key);
@@ -32,7 +38,7 @@ namespace UnityEngine {
 		static void Set<T>(Dictionary<string, T> values, string key, T value) {
 			Remove(key);
 			values[key] = value;
-			Save();
+			changed = true;
 		}
 
 		public static int GetInt(string key, int defaultValue = 0) { return Get(store.ints, key, defaultValue); }
@@ -44,7 +50,7 @@ namespace UnityEngine {
 
 		public static void DeleteAll() {
 			store = new Store();
-			Save();
+			changed = true;
 		}
 	}
 }
