@@ -10,6 +10,10 @@ public static class Scenes {
 	public static void Register() {
 		Engine.AddScene("welcome", Boot);
 		Engine.AddScene("choose", Choose);
+		Engine.AddScene("start", Title);
+		Engine.AddScene("newscene", Reveal);
+		Engine.AddScene("running", Running);
+		Engine.AddScene("older", Older);
 		Engine.anyScene = Level;
 	}
 
@@ -61,13 +65,32 @@ public static class Scenes {
 		distance counter = new GameObject("distance", typeof(distance), typeof(BoxCollider)).GetComponent<distance>();
 		counter.distancetext = Label("metres", canvas, "");
 		counter.highest = Label("max", canvas, "");
-		new GameObject("track", typeof(BoxCollider));
+		// The track: this piece spawns the next when it meets "repeat", which moves what enters it
+		// to depth z; deltescene removes what enters it; the fish maker spawns a fish on fishpath.
+		levelscript track = new GameObject("track", typeof(BoxCollider), typeof(levelscript)).GetComponent<levelscript>();
+		track.randomrange = 1;
+		track.scene = new[] { Prefab("trackpiece", typeof(BoxCollider)) };
+		new GameObject("repeat", typeof(BoxCollider), typeof(repeat)).GetComponent<repeat>().z = 10;
+		new GameObject("deltescene", typeof(BoxCollider), typeof(deltescene));
+		makefish fishMaker = new GameObject("fishmaker", typeof(BoxCollider), typeof(makefish)).GetComponent<makefish>();
+		fishMaker.fish = Prefab("fish", typeof(Rigidbody), typeof(fishjump));
+		fishMaker.sceneobject = track.gameObject;
+		new GameObject("fishpath", typeof(BoxCollider));
+		new GameObject("vehicle", typeof(vehicle));
+		new GameObject("car", typeof(carvehicle));
+		new GameObject("wheel", typeof(rotatescript));
+		new GameObject("slowmotion", typeof(BoxCollider), typeof(slowmotion));
+		GameObject sprinkles = new GameObject("sprinkle", typeof(ParticleSystem), typeof(sprinkle));
+		sprinkles.GetComponent<sprinkle>().particles = sprinkles;
+		GameObject happy = new GameObject("happiness", typeof(ParticleSystem), typeof(happiness));
+		happy.GetComponent<happiness>().particles = happy;
 		Text score = Label("score", canvas, "");
 		Text gifttype = Label("gifttype", canvas, "");
 		Label("numberofcoinsadded", canvas, "").transform.localPosition = new Vector3(0, 10000, 0);
 
 		var player = new GameObject("Player", typeof(Rigidbody), typeof(AudioSource), typeof(BoxCollider), typeof(character));
 		character hero = player.GetComponent<character>();
+		Make("rotatetingplayer", player.transform, typeof(Animator));
 
 		GameObject startScreen = Ui("gamestartscreen", canvas, new Vector3(0, 0, 0));
 		play playButton = Ui<play>("play", startScreen.transform);
@@ -110,7 +133,8 @@ public static class Scenes {
 		Ui("retry", gameOver.transform, new Vector3(0, -300, 0), typeof(Button), typeof(restartgame));
 
 		new GameObject("enemy", typeof(BoxCollider), typeof(enemyscript));
-		new GameObject("coin", typeof(BoxCollider));
+		GameObject coin = new GameObject("coin", typeof(BoxCollider), typeof(Animator), typeof(coinscriot));
+		coin.GetComponent<coinscriot>().anim = coin.GetComponent<Animator>();
 
 		hero.d = counter;
 		hero.gifttype = gifttype;
@@ -127,15 +151,7 @@ public static class Scenes {
 		hero.deadparticles = Prefab("deadparticles", typeof(ParticleSystem));
 		hero.coinsdestroy = Prefab("coinsdestroy", typeof(destroy));
 		hero.buycharacter = Prefab("buycharacter", typeof(BoxCollider), typeof(buy));
-		hero.charactersads = new GameObject[Characters];
-		for (int i = 0; i < Characters; i++) {
-			GameObject offer = new GameObject("charactersads" + i, typeof(characterads));
-			characterads ad = offer.GetComponent<characterads>();
-			ad.characterid = i;
-			ad.place = offer;
-			ad.unlocked = Prefab("unlocked" + i);
-			hero.charactersads[i] = Engine.Prefab(offer);
-		}
+		hero.charactersads = Offers();
 
 		GameObject box = new GameObject("giftbox", typeof(Animator), typeof(BoxCollider), typeof(giftbox));
 		giftbox present = box.GetComponent<giftbox>();
@@ -167,6 +183,19 @@ public static class Scenes {
 		chooserButton.screen1 = startScreen;
 		chooserButton.cameraobject = cameraObject;
 		chooserButton.canvas = canvas.gameObject;
+	}
+
+	// The character offers: each shows its unlocked model in its own place.
+	static GameObject[] Offers() {
+		var offers = new GameObject[Characters];
+		for (int i = 0; i < Characters; i++) {
+			characterads ad = new GameObject("charactersads" + i, typeof(characterads)).GetComponent<characterads>();
+			ad.characterid = i;
+			ad.place = ad.gameObject;
+			ad.unlocked = Prefab("unlocked" + i);
+			offers[i] = Engine.Prefab(ad.gameObject);
+		}
+		return offers;
 	}
 
 	// The character chooser that the level instantiates: a selector that previews the character it
@@ -211,5 +240,67 @@ public static class Scenes {
 			shown.locked = Prefab("locked" + i);
 			Ui("play" + i, canvas, new Vector3(i * 40 - 440, -300, 0), typeof(Button), typeof(playbutton)).GetComponent<playbutton>().levelname = PlayerPrefs.GetString("levelnameid" + i);
 		}
+	}
+
+	// The title: a tap plays both animations and wakes the player and camera 1.6 s later; Escape in
+	// zoom loads "newscene".
+	static void Title() {
+		Transform canvas = new GameObject("Canvas", typeof(RectTransform)).transform;
+		start screen = new GameObject("start", typeof(Animator), typeof(start)).GetComponent<start>();
+		screen.anim1 = screen.GetComponent<Animator>();
+		screen.anim2 = new GameObject("title", typeof(Animator)).GetComponent<Animator>();
+		character hero = new GameObject("Player", typeof(Rigidbody), typeof(AudioSource), typeof(character)).GetComponent<character>();
+		hero.enabled = false;
+		hero.gameoverscreen = new GameObject("gameoverscreen");
+		hero.scoretext = Label("score", canvas, "");
+		new GameObject("diesound", typeof(AudioSource));
+		screen.gameobject = hero.gameObject;
+		screen.camobject = new GameObject("Camera", typeof(camerascript));
+		screen.camobject.GetComponent<camerascript>().enabled = false;
+		new GameObject("zoom", typeof(BoxCollider), typeof(zoom));
+	}
+
+	// The scene that zoom loads: the offered character is revealed under the camera, and the store
+	// demo window opens.
+	static void Reveal() {
+		new GameObject("randomgenerator", typeof(randomgenerator));
+		new GameObject("Camera");
+		getcharacter reveal = new GameObject("reveal", typeof(Animator), typeof(AudioSource), typeof(getcharacter)).GetComponent<getcharacter>();
+		reveal.homeanimator = reveal.GetComponent<Animator>();
+		reveal.cameranimator = new GameObject("shutter", typeof(Animator)).GetComponent<Animator>();
+		reveal.popsound2 = reveal.GetComponent<AudioSource>();
+		reveal.charactersads = Offers();
+		new GameObject("store", typeof(Soomla.Store.Example.Example));
+	}
+
+	// The running mode: the play button starts the runner, which jumps on floor, drops in the air,
+	// takes coins and dies on the enemy to its game-over screen.
+	static void Running() {
+		Transform canvas = new GameObject("Canvas", typeof(RectTransform)).transform;
+		runningcharacter runner = new GameObject("Player", typeof(Rigidbody), typeof(BoxCollider), typeof(runningcharacter)).GetComponent<runningcharacter>();
+		runner.gamestartscreen = Ui("gamestartscreen", canvas, new Vector3(0, 0, 0));
+		runner.gameoverscreen = Ui("gameoverscreen", canvas, new Vector3(0, 10000, 0));
+		runner.deadparticles = Prefab("deadparticles", typeof(ParticleSystem));
+		play playButton = Ui<play>("play", runner.gamestartscreen.transform);
+		playButton.gameObject.AddComponent<Button>();
+		playButton.GameStartScreen = runner.gamestartscreen;
+		playButton.character_script_run = runner;
+		new GameObject("floor", typeof(BoxCollider));
+		new GameObject("coins", typeof(BoxCollider));
+		new GameObject("enemy", typeof(BoxCollider));
+	}
+
+	// The older controller: it moves and drops by itself, and counts the coins it meets on its text
+	// and on a GUIText.
+	static void Older() {
+		Transform canvas = new GameObject("Canvas", typeof(RectTransform)).transform;
+		startgame player = new GameObject("Player", typeof(Rigidbody), typeof(BoxCollider), typeof(startgame), typeof(coins)).GetComponent<startgame>();
+		player.scoretext1 = Label("score", canvas, "");
+		player.GetComponent<coins>().scoretext = new GameObject("coinstext", typeof(GUIText)).GetComponent<GUIText>();
+		player.deadparticles = Prefab("deadparticles", typeof(ParticleSystem));
+		GameObject coin = new GameObject("coins", typeof(BoxCollider), typeof(Animator), typeof(coinscriptt));
+		coin.GetComponent<coinscriptt>().anim = coin.GetComponent<Animator>();
+		new GameObject("floor", typeof(BoxCollider));
+		new GameObject("enemy", typeof(BoxCollider));
 	}
 }

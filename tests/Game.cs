@@ -19,6 +19,7 @@ static class Game {
 		Social.achievements.Clear();
 		Social.scores.Clear();
 		Engine.quit = false;
+		Soomla.Store.Example.ExampleWindow.isOpen = false;
 		Scenes.Register();
 	}
 
@@ -61,11 +62,10 @@ static class Game {
 		Engine.Frame(0.02f);
 	}
 
-	// A small scene of a test's own.
-	public static void Scene(Action build) {
+	// A fresh install that loads the host's scene straight away.
+	public static void Scene(string name) {
 		Reset();
-		Engine.AddScene("test", build);
-		Engine.Load("test");
+		Engine.Load(name);
 		Engine.Frame(0.02f);
 	}
 

@@ -19,34 +19,24 @@ public class RunTests {
 		Game.Click("play");
 		Assert.NotNull(Game.Find("gamestartscreen"));
 		Game.Click("close");
-		runningcharacter runner = new GameObject("runner", typeof(runningcharacter)).GetComponent<runningcharacter>();
-		Game.Find<play>("play").character_script_run = runner;
-		Engine.Frame(0.02f);
 		Game.Click("play");
-		Assert.True(runner.gamestarted);
-		Assert.False(Game.Find<character>("Player").gamestarted);
+		Assert.True(Game.Find<character>("Player").gamestarted);
 		Assert.Equal(1, PlayerPrefs.GetInt("play"));
 		Assert.Null(Game.Find("gamestartscreen"));
 
-		// A later start skips the tutorial and the play button starts the character controller.
+		// A later start skips the tutorial; in the running mode the play button starts the runner.
 		Engine.Load("Cafechoo");
 		Engine.Frame(0.02f);
 		Assert.Equal(1000000, At("tutorial").x);
+		Engine.Load("running");
+		Engine.Frame(0.02f);
 		Game.Click("play");
-		Assert.True(Game.Find<character>("Player").gamestarted);
+		Assert.True(Game.Find<runningcharacter>("Player").gamestarted);
 	}
 
 	[Fact]
 	public void ATapOnTheStartScreenAnimatesThenEnablesPlayerAndCamera() {
-		Game.Scene(() => {
-			start screen = new GameObject("start", typeof(Animator), typeof(start)).GetComponent<start>();
-			screen.anim1 = screen.GetComponent<Animator>();
-			screen.anim2 = new GameObject("title", typeof(Animator)).GetComponent<Animator>();
-			screen.gameobject = new GameObject("Player", typeof(Rigidbody), typeof(character));
-			screen.gameobject.GetComponent<character>().enabled = false;
-			screen.camobject = new GameObject("Camera", typeof(camerascript));
-			screen.camobject.GetComponent<camerascript>().enabled = false;
-		});
+		Game.Scene("start");
 		Engine.Click();
 		Engine.Run(1.58f);
 		Assert.True(Game.Find<Animator>("start").GetBool("play") && Game.Find<Animator>("title").GetBool("play"));
@@ -139,11 +129,11 @@ public class RunTests {
 		var picked = new int[2, 6];
 		for (int ready = 0; ready < 2; ready++)
 			for (int seed = 0; seed < 300; seed++) {
-				Game.Scene(() => new GameObject("randomgenerator", typeof(randomgenerator)));
+				Game.Reset();
 				Advertisement.isInitialized = ready == 1;
 				PlayerPrefs.SetInt("currentcharacterid", 3);
 				UnityEngine.Random.InitState(seed);
-				Engine.Load("test");
+				Engine.Load("newscene");
 				Engine.Frame(0.02f);
 				randomgenerator generator = Game.Find<randomgenerator>("randomgenerator");
 				picked[ready, generator.adnumber]++;

@@ -70,8 +70,7 @@ public class ServiceTests {
 
 	[Fact]
 	public void TheStoreDemoOpensItsWindowOnce() {
-		Assert.Contains("Store demo window opened", Game.Output(() => Game.Scene(() => new GameObject("store", typeof(Soomla.Store.Example.Example)))));
-		Assert.True(Soomla.Store.Example.ExampleWindow.isOpen);
-		Assert.Equal("", Game.Output(() => Game.Scene(() => new GameObject("store", typeof(Soomla.Store.Example.Example)))));
+		Assert.Contains("Store demo window opened", Game.Output(() => Game.Scene("newscene")));
+		Assert.DoesNotContain("Store demo window opened", Game.Output(() => { Engine.Load("newscene"); Engine.Frame(0.02f); }));
 	}
 }

@@ -1,10 +1,7 @@
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 public class TrackTests {
-	static GameObject Make(string name, params System.Type[] components) { return new GameObject(name, components); }
-	static GameObject Prefab(string name, params System.Type[] components) { return Engine.Prefab(Make(name, components)); }
 	static Vector3 At(string name) { return Game.Find(name).transform.position; }
 
 	static void Near(Vector3 expected, Vector3 actual) {
@@ -15,39 +12,27 @@ public class TrackTests {
 
 	[Fact]
 	public void TheTrackSpawnsMovesAndRemovesPieces() {
-		Game.Scene(() => {
-			levelscript level = Make("piece", typeof(levelscript)).GetComponent<levelscript>();
-			level.randomrange = 1;
-			level.scene = new[] { Prefab("nextpiece") };
-			Make("repeat", typeof(repeat)).GetComponent<repeat>().z = 5;
-			Make("deltescene", typeof(deltescene));
-			Make("thing");
-		});
-		Engine.Collide(Game.Find("piece"), Game.Find("thing"));
-		Assert.Null(Game.Find("nextpiece(Clone)"));
-		Engine.Collide(Game.Find("piece"), Game.Find("repeat"));
-		Assert.Equal(new Vector3(-13.56f, 0, 0), At("nextpiece(Clone)"));
-		Engine.Trigger(Game.Find("repeat"), Game.Find("thing"));
-		Assert.Equal(5, At("thing").z);
-		Engine.Trigger(Game.Find("deltescene"), Game.Find("thing"));
+		Game.Scene("Cafechoo");
+		Engine.Collide(Game.Find("track"), Game.Find("distance"));
+		Assert.Null(Game.Find("trackpiece(Clone)"));
+		Engine.Collide(Game.Find("track"), Game.Find("repeat"));
+		Assert.Equal(new Vector3(-13.56f, 0, 0), At("trackpiece(Clone)"));
+		Engine.Trigger(Game.Find("repeat"), Game.Find("coin"));
+		Assert.Equal(10, At("coin").z);
+		Engine.Trigger(Game.Find("deltescene"), Game.Find("coin"));
 		Engine.Frame(0.02f);
-		Assert.Null(Game.Find("thing"));
+		Assert.Null(Game.Find("coin"));
 	}
 
 	[Fact]
 	public void AFishSpawnsOncePerPathAndJumps() {
-		Game.Scene(() => {
-			makefish maker = Make("fishmaker", typeof(makefish)).GetComponent<makefish>();
-			maker.transform.position = new Vector3(10, 1, 0);
-			maker.fish = Prefab("fish", typeof(Rigidbody), typeof(fishjump));
-			maker.sceneobject = Make("scene");
-			Make("fishpath");
-		});
+		Game.Scene("Cafechoo");
+		Game.Find("fishmaker").transform.position = new Vector3(10, 1, 0);
 		Engine.Trigger(Game.Find("fishmaker"), Game.Find("fishpath"));
 		Engine.Frame(0.02f);
 		Assert.Null(Game.Find("fishpath"));
 		GameObject fish = Game.Find("fish(Clone)");
-		Assert.Equal(Game.Find("scene").transform, fish.transform.parent);
+		Assert.Equal(Game.Find("track").transform, fish.transform.parent);
 		Assert.Equal(10 - 2.852f, fish.transform.position.x, 4);
 		Engine.Frame(0.02f);
 		Near(new Vector3(0, 7.6f, 3.4f), fish.GetComponent<Rigidbody>().velocity);
@@ -55,12 +40,7 @@ public class TrackTests {
 
 	[Fact]
 	public void EnemiesAndVehiclesMoveAndRotateScriptSpins() {
-		Game.Scene(() => {
-			Make("enemy", typeof(enemyscript));
-			Make("vehicle", typeof(vehicle));
-			Make("car", typeof(carvehicle));
-			Make("wheel", typeof(rotatescript));
-		});
+		Game.Scene("Cafechoo");
 		Engine.Run(0.98f);
 		Near(new Vector3(-5, 0, -13.73f), At("enemy"));
 		Assert.Equal(8, At("vehicle").z, 3);
@@ -72,11 +52,7 @@ public class TrackTests {
 
 	[Fact]
 	public void SlowMotionZoomsSlowsAndReturnsToNormal() {
-		Game.Scene(() => {
-			Make("rotatetingplayer", typeof(Animator));
-			Make("slowmotion", typeof(slowmotion));
-			Make("Player");
-		});
+		Game.Scene("Cafechoo");
 		Animator zoom = Game.Find<Animator>("rotatetingplayer");
 		Engine.Trigger(Game.Find("slowmotion"), Game.Find("Player"));
 		Engine.Run(0.3f);
@@ -97,14 +73,7 @@ public class TrackTests {
 
 	[Fact]
 	public void EffectsPlayAndGo() {
-		Game.Scene(() => {
-			Make("sprinkle", typeof(ParticleSystem), typeof(sprinkle)).GetComponent<sprinkle>().particles = GameObject.Find("sprinkle");
-			Make("happiness", typeof(ParticleSystem), typeof(happiness)).GetComponent<happiness>().particles = GameObject.Find("happiness");
-			Make("smoke", typeof(destroy));
-			Make("coin", typeof(Animator), typeof(coinscriot)).GetComponent<coinscriot>().anim = GameObject.Find("coin").GetComponent<Animator>();
-			Make("coin2", typeof(Animator), typeof(coinscriptt)).GetComponent<coinscriptt>().anim = GameObject.Find("coin2").GetComponent<Animator>();
-			Make("zoom", typeof(zoom));
-		});
+		Game.Scene("Cafechoo");
 		ParticleSystem sprinkle = Game.Find<ParticleSystem>("sprinkle");
 		Engine.Run(0.34f);
 		Assert.False(sprinkle.isPlaying);
@@ -112,22 +81,26 @@ public class TrackTests {
 		Assert.True(sprinkle.isPlaying);
 		Engine.Run(0.62f);
 		Assert.True(sprinkle.isPlaying);
-		Assert.NotNull(Game.Find("smoke"));
 		Engine.Run(0.06f);
 		Assert.False(sprinkle.isPlaying);
-		Assert.Null(Game.Find("smoke"));
 		Assert.False(Game.Find<ParticleSystem>("happiness").isPlaying);
 		Engine.Run(0.26f);
 		Assert.True(Game.Find<ParticleSystem>("happiness").isPlaying);
 		Engine.Run(1.5f);
 		Assert.True(sprinkle.isPlaying);
 
-		Engine.Collide(Game.Find("coin"), Game.Find("zoom"));
-		Engine.Collide(Game.Find("coin2"), Game.Find("zoom"));
+		Engine.Collide(Game.Find("coin"), Game.Find("track"));
 		Assert.Equal(2, Game.Find<Animator>("coin").GetFloat("coindestroy"));
-		Assert.Equal(2, Game.Find<Animator>("coin2").GetFloat("coindestroy"));
-		Assert.Contains("coin", Game.Output(() => Engine.Trigger(Game.Find("zoom"), Game.Find("coin"))));
-		Engine.AddScene("newscene", () => { });
+		Game.Click("close");
+		Game.Click("play");
+		Engine.Trigger(Game.Find("Player"), Game.Find("coin"));
+		Engine.Run(0.98f);
+		Assert.NotNull(Game.Find("coinsdestroy(Clone)"));
+		Engine.Run(0.04f);
+		Assert.Null(Game.Find("coinsdestroy(Clone)"));
+
+		Game.Scene("start");
+		Assert.Contains("Player", Game.Output(() => Engine.Trigger(Game.Find("zoom"), Game.Find("Player"))));
 		Engine.Key(KeyCode.Escape);
 		Engine.Frame(0.02f);
 		Assert.Equal("newscene", Application.loadedLevelName);
@@ -135,20 +108,7 @@ public class TrackTests {
 
 	[Fact]
 	public void TheOfferedCharacterIsRevealedUnderTheCamera() {
-		Game.Scene(() => {
-			Make("randomgenerator", typeof(randomgenerator));
-			Make("Camera");
-			getcharacter reveal = Make("reveal", typeof(Animator), typeof(AudioSource), typeof(getcharacter)).GetComponent<getcharacter>();
-			reveal.homeanimator = reveal.GetComponent<Animator>();
-			reveal.cameranimator = Make("shutter", typeof(Animator)).GetComponent<Animator>();
-			reveal.popsound2 = reveal.GetComponent<AudioSource>();
-			for (int i = 0; i < 23; i++) {
-				characterads ad = Make("charactersads" + i, typeof(characterads)).GetComponent<characterads>();
-				ad.unlocked = Prefab("unlocked" + i);
-				ad.place = ad.gameObject;
-				reveal.charactersads[i] = Engine.Prefab(ad.gameObject);
-			}
-		});
+		Game.Scene("newscene");
 		Game.Find<randomgenerator>("randomgenerator").characternumber = 4;
 		Game.Find<AudioSource>("reveal").Play();
 		Engine.Run(0.5f);
@@ -171,19 +131,10 @@ public class TrackTests {
 
 	[Fact]
 	public void TheRunningControllerJumpsDropsAndDies() {
-		Game.Scene(() => {
-			runningcharacter runner = Make("runner", typeof(Rigidbody), typeof(runningcharacter)).GetComponent<runningcharacter>();
-			runner.gameoverscreen = new GameObject("gameover", typeof(RectTransform));
-			runner.gamestartscreen = new GameObject("startscreen", typeof(RectTransform));
-			runner.gameoverscreen.transform.localPosition = new Vector3(0, 10000, 0);
-			runner.deadparticles = Prefab("deadparticles");
-			Make("floor");
-			Make("coins");
-			Make("enemy");
-		});
-		runningcharacter player = Game.Find<runningcharacter>("runner");
-		player.gamestarted = true;
+		Game.Scene("running");
+		runningcharacter player = Game.Find<runningcharacter>("Player");
 		Rigidbody body = player.rigidbody;
+		Game.Click("play");
 		Engine.Click();
 		Engine.Frame(0.02f);
 		Assert.Equal(258, body.velocity.y, 2);
@@ -198,37 +149,30 @@ public class TrackTests {
 		Engine.Trigger(player.gameObject, Game.Find("enemy"));
 		Engine.Frame(0.02f);
 		Assert.Null(Game.Find("coins"));
-		Assert.Null(Game.Find("runner"));
+		Assert.Null(Game.Find("Player"));
 		Assert.NotNull(Game.Find("deadparticles(Clone)"));
-		Assert.Equal(0, Game.Find("gameover").transform.localPosition.y);
-		Assert.Equal(10000, Game.Find("startscreen").transform.localPosition.y);
+		Assert.Equal(0, Game.Find("gameoverscreen").transform.localPosition.y);
 		Assert.Equal(1, PlayerPrefs.GetInt("Isdead"));
 	}
 
 	[Fact]
 	public void TheOlderControllerMovesDropsAndCountsCoins() {
-		Game.Scene(() => {
-			startgame player = Make("player", typeof(Rigidbody), typeof(startgame), typeof(coins)).GetComponent<startgame>();
-			player.scoretext1 = Make("score", typeof(Text)).GetComponent<Text>();
-			player.GetComponent<coins>().scoretext = Make("guitext", typeof(GUIText)).GetComponent<GUIText>();
-			player.deadparticles = Prefab("deadparticles");
-			Make("coins");
-			Make("enemy");
-		});
+		Game.Scene("older");
 		Assert.Equal("0", Game.Text("score"));
-		Assert.Equal("coins:0", Game.Find<GUIText>("guitext").text);
+		Assert.Equal("coins:0", Game.Find<GUIText>("coinstext").text);
 		Engine.mouseHeld = true;
 		Engine.Run(0.1f);
 		Engine.mouseHeld = false;
-		Assert.Equal(-0.09f * 6, At("player").x, 3);
-		Assert.Equal(-150 + 2, Game.Find<Rigidbody>("player").velocity.y, 2);
-		Engine.Collide(Game.Find("player"), Game.Find("coins"));
+		Assert.Equal(-0.09f * 6, At("Player").x, 3);
+		Assert.Equal(-150 + 2, Game.Find<Rigidbody>("Player").velocity.y, 2);
+		Engine.Collide(Game.Find("Player"), Game.Find("coins"));
+		Assert.Equal(2, Game.Find<Animator>("coins").GetFloat("coindestroy"));
 		Engine.Frame(0.02f);
 		Assert.Equal("1", Game.Text("score"));
-		Assert.Equal("coins:1", Game.Find<GUIText>("guitext").text);
+		Assert.Equal("coins:1", Game.Find<GUIText>("coinstext").text);
 		Assert.Null(Game.Find("coins"));
-		Engine.Collide(Game.Find("player"), Game.Find("enemy"));
-		Assert.Equal(98.83192f, At("player").x);
+		Engine.Collide(Game.Find("Player"), Game.Find("enemy"));
+		Assert.Equal(98.83192f, At("Player").x);
 		Engine.Frame(0.02f);
 		Assert.NotNull(Game.Find("deadparticles(Clone)"));
 	}

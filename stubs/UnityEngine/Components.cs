@@ -7,7 +7,7 @@ using StbImageWriteSharp;
 namespace UnityEngine {
 
 	public class Animator : Behaviour {
-		Dictionary<string, object> parameters = new Dictionary<string, object>();
+		public Dictionary<string, object> parameters = new Dictionary<string, object>();
 		public void SetBool(string name, bool value) { parameters[name] = value; }
 		public void SetFloat(string name, float value) { parameters[name] = value; }
 		public bool GetBool(string name) { return parameters.ContainsKey(name) && (bool)parameters[name]; }

@@ -53,6 +53,7 @@ namespace UnityEngine {
 		}
 
 		public T GetComponent<T>() { return components.OfType<T>().FirstOrDefault(); }
+		public T[] GetComponents<T>() { return components.OfType<T>().ToArray(); }
 		public Component GetComponent(string type) { return components.FirstOrDefault(c => c.GetType().Name == type); }
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
 
