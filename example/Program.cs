@@ -88,7 +88,7 @@ static class Program {
 				Transform place = target.transform;
 				Vector3 at = place.position;
 				Quaternion turn = place.localRotation;
-				Rigidbody body = target.rigidbody;
+				Rigidbody body = target.GetComponent<Rigidbody>();
 				Console.WriteLine(target.name + " at " + Numbers(at.x, at.y, at.z) + ", rotation " + Numbers(turn.x, turn.y, turn.z, turn.w)
 					+ (body == null ? "" : ", velocity " + Numbers(body.velocity.x, body.velocity.y, body.velocity.z))
 					+ (place.parent == null ? "" : ", under " + place.parent.gameObject.name));

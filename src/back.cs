@@ -29,7 +29,7 @@ public class back : MonoBehaviour {
 	void choose_character()
 	{
 		print("clicked");
-		// Loads the scene stored as a string under play, or chineseboy if none is stored.
-		Application.LoadLevel(PlayerPrefs.GetString("play","chineseboy"));
+		// Loads the scene of the character last previewed, or chineseboy if none was.
+		Application.LoadLevel(PlayerPrefs.GetString("chosenlevel","chineseboy"));
 	}
 }

@@ -12,11 +12,13 @@ public class camerascript : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		transform.Translate(new Vector3(speed*Time.deltaTime,0,0));
-		// Once play turns 1 and the player is alive, this schedules one speed step in 10 s.
+		// Once play turns 1 and the player is alive, this schedules one speed step in 10 s, in place
+		// of the one that Start scheduled.
 		// iscalled blocks any further scheduling until it is cleared.
 		if( !(iscalled)&&PlayerPrefs.GetInt("Isdead",0)==0){
 			if(PlayerPrefs.GetInt("play",0)==1){
 			iscalled=true;
+			CancelInvoke("increasespeed");
 			Invoke("increasespeed",10);
 			}
 		}

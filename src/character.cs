@@ -61,12 +61,12 @@ public class character : MonoBehaviour {
 		}
 		// The body stays kinematic until the game starts, so forces and gravity don't move it on
 		// the start screen.
-		if(rigidbody.isKinematic==true)
-		{rigidbody.isKinematic=false;
+		if(GetComponent<Rigidbody>().isKinematic==true)
+		{GetComponent<Rigidbody>().isKinematic=false;
 		}
 		}
 		else
-		{gameObject.rigidbody.isKinematic=true;
+		{GetComponent<Rigidbody>().isKinematic=true;
 		}
 		// Below y -4, play drops to 0. That stops the camera ramp and turns darklight back up.
 		if(gameObject.transform.position.y<-4)
@@ -200,8 +200,8 @@ public class character : MonoBehaviour {
 		// Destroy takes effect at the end of the frame, so the lines below still run on this
 		// object.
 		Destroy(this.gameObject);
-		Instantiate(deadparticles,this.transform.position,Quaternion.identity);
-		deadparticles.transform.position=new Vector3(GetComponent<Rigidbody>().transform.position.x,GetComponent<Rigidbody>().transform.position.y,GetComponent<Rigidbody>().transform.position.z);
+		GameObject particles=Instantiate(deadparticles,this.transform.position,Quaternion.identity)as GameObject;
+		particles.transform.position=new Vector3(GetComponent<Rigidbody>().transform.position.x,GetComponent<Rigidbody>().transform.position.y,GetComponent<Rigidbody>().transform.position.z);
 				GetComponent<Rigidbody>().transform.position=new Vector3(98.83192f,0,0);
 				gameoverscreen.SetActive(true);
 				gameoverscreen.GetComponent<RectTransform>().localPosition=new Vector3(0,0,0);

@@ -6,6 +6,7 @@ public class choosecharacter : MonoBehaviour {
 	public GameObject screen1;
 	public GameObject cameraobject,canvas;
 	int flag;
+	GameObject sd;
 	
 	// Use this for initialization
 	void Start () {
@@ -17,7 +18,7 @@ public class choosecharacter : MonoBehaviour {
 		// closing it with play 1.
 		if(flag==0)
 		{PlayerPrefs.SetInt("play",0);
-			GameObject sd=Instantiate(choosecharactergameobject,transform.position,Quaternion.identity)as GameObject;
+			sd=Instantiate(choosecharactergameobject,transform.position,Quaternion.identity)as GameObject;
 			sd.transform.parent=cameraobject.transform;
 			
 				sd.transform.localPosition=new Vector3(-136,39.6f,44.5f);
@@ -26,7 +27,8 @@ public class choosecharacter : MonoBehaviour {
 		}
 		else
 		{PlayerPrefs.SetInt("play",1);
-			choosecharactergameobject.transform.position=new Vector3(choosecharactergameobject.transform.position.x,100,0);
+			if(sd!=null)
+				sd.transform.position=new Vector3(sd.transform.position.x,100,0);
 		flag=0;
 		}
 	}

@@ -46,7 +46,7 @@ public class enlarge : MonoBehaviour {
 			else {
 				buybutton.SetActive(false);
 			}
-			PlayerPrefs.SetString("play",o.levelname);
+			PlayerPrefs.SetString("chosenlevel",o.levelname);
 			// Hides the touched original while its enlarged copy is shown; exit restores it to 1.2
 			// scale.
 			collider.transform.localScale= new Vector3(0,0,0);
@@ -58,7 +58,7 @@ public class enlarge : MonoBehaviour {
 
 			obj.transform.localPosition= new Vector3(0,0,0);;
 			obj.transform.localScale= new Vector3(50,50,50);
-			obj.transform.localRotation= new Quaternion(0,0,0,0);
+			obj.transform.localRotation= Quaternion.identity;
 		}
 	}
 	void OnCollisionExit(Collision collider){

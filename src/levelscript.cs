@@ -13,9 +13,9 @@ public class levelscript : MonoBehaviour {
 	void OnCollisionEnter(Collision collider){
 		if (collider.gameObject.name == "repeat") {
 
-			// The float overload of Random.Range is used and truncated, so the index runs 0 to
+			// The int overload of Random.Range leaves out its maximum, so the index runs 0 to
 			// randomrange-1; randomrange must not exceed the scene array length.
-			int randomobject = (int)Random.Range (0f, (float)randomrange);
+			int randomobject = Random.Range (0, randomrange);
 
 
 			// Each new piece is placed 13.56 units further along negative x.

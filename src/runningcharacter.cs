@@ -64,10 +64,9 @@ public class runningcharacter : MonoBehaviour {
 			}
 
 			if (collider.gameObject.name == "enemy") {
-				Instantiate (deadparticles, transform.position, Quaternion.identity);
-				// Moves the prefab asset, not the spawned copy; the spawn already uses the current
-				// position.
-				deadparticles.transform.position = new Vector3 (GetComponent<Rigidbody> ().transform.position.x, GetComponent<Rigidbody> ().transform.position.y, GetComponent<Rigidbody> ().transform.position.z);
+				GameObject particles = Instantiate (deadparticles, transform.position, Quaternion.identity) as GameObject;
+				// The spawn already uses the current position.
+				particles.transform.position = new Vector3 (GetComponent<Rigidbody> ().transform.position.x, GetComponent<Rigidbody> ().transform.position.y, GetComponent<Rigidbody> ().transform.position.z);
 
 				// Player is moved far off track before the game-over screen shows.
 				GetComponent<Rigidbody> ().transform.position = new Vector3 (98.83192f, 0, 0);

@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System.IO;
+using System.Collections;
 using System;
 
 /// <summary>
@@ -11,18 +12,19 @@ public class sharegame : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		GetComponent<Button> ().onClick.AddListener (() => {
-			share();
+			StartCoroutine(share());
 		});
 	}
 
-	void share(){
+	IEnumerator share(){
 
 		// Only Android has the Java intent classes used below.
 		if (Application.platform != RuntimePlatform.Android) {
-			return;
+			yield break;
 		}else {
-			// ReadPixels copies the current framebuffer, so the capture is whatever is rendered at
-			// click time.
+			// ReadPixels copies the current framebuffer, so the capture waits until the frame is
+			// drawn.
+			yield return new WaitForEndOfFrame();
 			Texture2D screenTexture = new Texture2D(Screen.width,Screen.height,TextureFormat.RGB24,true);
 			
 			screenTexture.ReadPixels(new Rect(0,0,Screen.width,Screen.height),0,0);
@@ -30,6 +32,7 @@ public class sharegame : MonoBehaviour {
 			screenTexture.Apply();
 			
 			byte[] dataToSave = screenTexture.EncodeToPNG();
+			Destroy(screenTexture);
 			
 			// The file name carries the current time, so repeated shares write new files.
 			string destination = Path.Combine(Application.persistentDataPath,System.DateTime.Now.ToString("yyyy-MM-dd-HHmms") + ".png");

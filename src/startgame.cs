@@ -55,9 +55,8 @@ public class startgame : MonoBehaviour {
 		}
 
 		if (collider.gameObject.name == "enemy") {
-			Instantiate (deadparticles, transform.position, Quaternion.identity);
-			// Moves the prefab asset, not the spawned copy.
-			deadparticles.transform.position =
+			GameObject particles = Instantiate (deadparticles, transform.position, Quaternion.identity) as GameObject;
+			particles.transform.position =
 
 				new Vector3(GetComponent<Rigidbody>().transform.position.x,GetComponent<Rigidbody>().transform.position.y,GetComponent<Rigidbody>().transform.position.z);
 

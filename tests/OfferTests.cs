@@ -128,6 +128,7 @@ public class OfferTests {
 		Engine.Frame(0.02f);
 		Assert.Equal("Hummingbird", Game.Text("charactername"));
 		Assert.Equal("Play", Game.Text("charactercost"));
+		Assert.Equal(0, PlayerPrefs.GetInt("play", 1));
 		Assert.Equal(0, hummingbird.transform.localScale.x);
 		GameObject preview = Game.Find("character12(Clone)");
 		Assert.Equal(50, preview.transform.localScale.x);
@@ -151,7 +152,10 @@ public class OfferTests {
 	public void TheChooserClosesByItsButtonBackOrEscape() {
 		character hero = Game.Play();
 		Game.Click("choosecharacter");
+		GameObject chooser = Game.Find("choosecharactergameobject(Clone)");
+		Engine.Collide(Game.Find("selector"), Game.Find("character5"), "Stay");
 		Game.Click("choosecharacter");
+		Assert.Equal(100, chooser.transform.position.y);
 		Assert.Equal(1, PlayerPrefs.GetInt("play"));
 		Game.Click("choosecharacter");
 		Assert.Equal(0, PlayerPrefs.GetInt("play"));
@@ -165,7 +169,6 @@ public class OfferTests {
 		// The button still holds the chooser as open, so it takes two presses to open it again.
 		Game.Click("choosecharacter");
 		Game.Click("choosecharacter");
-		Engine.Collide(Game.Find("selector"), Game.Find("character5"), "Stay");
 		Game.Click("back");
 		Assert.Equal("Cowboy", Application.loadedLevelName);
 	}

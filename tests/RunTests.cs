@@ -51,7 +51,7 @@ public class RunTests {
 		character hero = Game.Play();
 		Engine.Click();
 		Engine.Frame(0.02f);
-		Assert.Equal(-140, hero.rigidbody.velocity.y, 3);
+		Assert.Equal(-140, hero.GetComponent<Rigidbody>().velocity.y, 3);
 		Assert.Equal(1, hero.GetComponent<AudioSource>().timesPlayed);
 		Engine.Trigger(hero.gameObject, Game.Find("coin"));
 		Engine.Frame(0.02f);
@@ -188,6 +188,8 @@ public class RunTests {
 		x = Game.Find("Camera").transform.position.x;
 		Engine.Run(1);
 		Assert.Equal(x - 10, Game.Find("Camera").transform.position.x, 1);
+		Engine.Run(10);
+		Assert.Equal(-10, PlayerPrefs.GetFloat("speed"));
 		Engine.Trigger(Game.Find("Player"), Game.Find("enemy"));
 		Engine.Frame(0.02f);
 		Assert.Equal(0.8f, Game.Find<Light>("Spotlight").intensity);

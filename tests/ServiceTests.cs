@@ -61,6 +61,7 @@ public class ServiceTests {
 		Assert.Empty(Directory.GetFiles(Application.persistentDataPath, "*.png"));
 		Application.platform = RuntimePlatform.Android;
 		string log = Game.Output(() => Game.Click("share"));
+		Assert.DoesNotContain("inside drawing frame", log);
 		string shot = Assert.Single(Directory.GetFiles(Application.persistentDataPath, "*.png"));
 		Assert.Equal(new byte[] { 137, 80, 78, 71 }, File.ReadAllBytes(shot)[..4]);
 		Assert.Contains("startActivity: android.content.Intent setAction(ACTION_SEND) putExtra(EXTRA_TEXT, Play Odyssey with me..", log);

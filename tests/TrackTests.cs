@@ -133,7 +133,7 @@ public class TrackTests {
 	public void TheRunningControllerJumpsDropsAndDies() {
 		Game.Scene("running");
 		runningcharacter player = Game.Find<runningcharacter>("Player");
-		Rigidbody body = player.rigidbody;
+		Rigidbody body = player.GetComponent<Rigidbody>();
 		Game.Click("play");
 		Engine.Click();
 		Engine.Frame(0.02f);

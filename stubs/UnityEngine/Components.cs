@@ -70,8 +70,9 @@ namespace UnityEngine {
 			pixels = new byte[width * height * 3];
 		}
 
-		// Copies the screen, which is blank as nothing renders.
+		// Copies the screen, which is blank as nothing renders; it is only there while a frame is drawn.
 		public void ReadPixels(Rect source, int destX, int destY) {
+			if (!Engine.drawing) Debug.Log("ReadPixels was called to read pixels from system frame buffer, while not inside drawing frame.");
 			System.Array.Clear(pixels, 0, pixels.Length);
 		}
 

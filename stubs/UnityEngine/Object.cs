@@ -1,6 +1,7 @@
 // Stand-in for Unity's object model (Object, GameObject, Component, Transform, Behaviour, MonoBehaviour).
 // No renderer and no physics: Engine.cs runs the frames that the host asks for.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -55,7 +56,6 @@ namespace UnityEngine {
 		public T GetComponent<T>() { return components.OfType<T>().FirstOrDefault(); }
 		public T[] GetComponents<T>() { return components.OfType<T>().ToArray(); }
 		public Component GetComponent(string type) { return components.FirstOrDefault(c => c.GetType().Name == type); }
-		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
 
 		public void SendMessage(string methodName, object value = null) {
 			foreach (MonoBehaviour behaviour in components.OfType<MonoBehaviour>().ToArray())
@@ -70,7 +70,6 @@ namespace UnityEngine {
 	public class Component : Object {
 		public GameObject gameObject;
 		public Transform transform { get { return gameObject.transform; } }
-		public Rigidbody rigidbody { get { return gameObject.rigidbody; } }
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
 		public Component GetComponent(string type) { return gameObject.GetComponent(type); }
 	}
@@ -105,6 +104,8 @@ namespace UnityEngine {
 
 	public class RectTransform : Transform { }
 
+	public class WaitForEndOfFrame { }
+
 	public class Behaviour : Component {
 		public bool enabled = true;
 	}
@@ -113,6 +114,8 @@ namespace UnityEngine {
 		internal bool started;
 
 		public void Invoke(string methodName, float time) { Engine.Invoke(this, methodName, time); }
+		public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
+		public void StartCoroutine(IEnumerator routine) { Engine.StartCoroutine(routine); }
 
 		public static void print(object message) { Debug.Log(message); }
 	}
