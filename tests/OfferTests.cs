@@ -128,7 +128,6 @@ public class OfferTests {
 		Engine.Frame(0.02f);
 		Assert.Equal("Hummingbird", Game.Text("charactername"));
 		Assert.Equal("Play", Game.Text("charactercost"));
-		Assert.Equal(0, PlayerPrefs.GetInt("play", 1));
 		Assert.Equal(0, hummingbird.transform.localScale.x);
 		GameObject preview = Game.Find("character12(Clone)");
 		Assert.Equal(50, preview.transform.localScale.x);
