@@ -11,7 +11,7 @@ public class gift : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Cycles playtime 0..5 then back to 0, so it never exceeds 5.
-		int rantiek=Random.Range (0,5);
+		int random=Random.Range (0,5);
 
 		int playtime=PlayerPrefs.GetInt ("playtime",0);
 		// Value 5 wraps to 0 instead of going to 6.
@@ -22,7 +22,7 @@ public class gift : MonoBehaviour {
 			PlayerPrefs.SetInt("playtime",playtime+1);
 		}
 
-		print (rantiek);
+		print (random);
 
 	}
 

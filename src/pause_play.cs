@@ -17,7 +17,7 @@ public class pause_play : MonoBehaviour {
 	void Start () {
 		playimage.SetActive (false);
 		GetComponent<Button> ().onClick.AddListener (() => {
-			continuegame();
+			pausegame();
 		});
 
 	}
@@ -26,12 +26,12 @@ public class pause_play : MonoBehaviour {
 	void Update () {
 		if (Input.GetKeyDown (KeyCode.Escape)) {
 			if(PlayerPrefs.GetInt("play",0) == 1){
-				continuegame();
+				pausegame();
 			}
 		}
 	}
 
-	void continuegame(){
+	void pausegame(){
 		// The "play" pref equals 1 only while a run is active; pausing is refused once "Isdead" is
 		// 1.
 		if (PlayerPrefs.GetInt ("play", 0) == 1 &&PlayerPrefs.GetInt ("Isdead", 0) == 0) {

@@ -17,7 +17,7 @@ public class play : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		GetComponent<Button> ().onClick.AddListener (() => {
-			someFunction();
+			playgame();
 		});
 	}
 
@@ -28,7 +28,7 @@ public class play : MonoBehaviour {
 	}
 	
 
-	void someFunction(){
+	void playgame(){
 
 		// Nothing happens while "isshowing" is nonzero.
 		if (PlayerPrefs.GetInt ("isshowing", 0) == 0) {
