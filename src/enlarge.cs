@@ -53,10 +53,10 @@ public class enlarge : MonoBehaviour {
 
 			obj=Instantiate (collider.gameObject,transform.position,Quaternion.identity) as GameObject;
 			// The copy loses its BoxCollider so it cannot trigger this collision again.
-			Destroy(obj.gameObject.GetComponent<BoxCollider>());
+			Destroy(obj.GetComponent<BoxCollider>());
 			obj.transform.parent=positionobj.transform;
 
-			obj.transform.localPosition= new Vector3(0,0,0);;
+			obj.transform.localPosition= new Vector3(0,0,0);
 			obj.transform.localScale= new Vector3(50,50,50);
 			obj.transform.localRotation= Quaternion.identity;
 		}

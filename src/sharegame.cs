@@ -38,7 +38,7 @@ public class sharegame : MonoBehaviour {
 			string destination = Path.Combine(Application.persistentDataPath,System.DateTime.Now.ToString("yyyy-MM-dd-HHmms") + ".png");
 			File.WriteAllBytes(destination, dataToSave);
 
-			print(destination.ToString());
+			print(destination);
 			
 			
 			
