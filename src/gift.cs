@@ -10,9 +10,9 @@ public class gift : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		// Cycles playtime 0..5 then back to 0, so it never exceeds 5.
 		int random=Random.Range (0,5);
 
+		// Cycles playtime 0..5 then back to 0, so it never exceeds 5.
 		int playtime=PlayerPrefs.GetInt ("playtime",0);
 		// Value 5 wraps to 0 instead of going to 6.
 		if (playtime >4) {
