@@ -23,11 +23,10 @@ namespace UnityEngine {
 
 	public class Rigidbody : Component {
 		public bool isKinematic;
-		public float mass = 1;
 		public Vector3 velocity;
-		// A force acts over one physics step of 0.02 s; a kinematic body ignores it.
+		// A force acts on a mass of 1 over one physics step of 0.02 s; a kinematic body ignores it.
 		public void AddForce(Vector3 force) {
-			if (!isKinematic) velocity = velocity + force * (0.02f / mass);
+			if (!isKinematic) velocity = velocity + force * 0.02f;
 		}
 	}
 
